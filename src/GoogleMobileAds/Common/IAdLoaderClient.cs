@@ -1,0 +1,17 @@
+using System;
+using GoogleMobileAds.Api;
+
+namespace GoogleMobileAds.Common
+{
+	/// <summary>
+	/// LoadAd returns nothing, so outcomes arrive only through the two events.
+	/// </summary>
+	internal interface IAdLoaderClient
+	{
+		event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
+
+		event EventHandler<CustomNativeEventArgs> onCustomNativeTemplateAdLoaded;
+
+		void LoadAd(AdRequest request);
+	}
+}
