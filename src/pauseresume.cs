@@ -10,7 +10,7 @@ public class Pauseresume : MonoBehaviour {
     public GameObject gameui;
     public GameObject mplayer;
 
-    GameObject resumetimer;
+    public GameObject resumetimer;
     // Use this for initialization
     void Start () {
 		
@@ -60,7 +60,6 @@ public void Resumeg()
 		mplayer.GetComponent<AudioSource>().enabled=true;
 		mplayer.GetComponent<AudioSource>().Play();
 		Time.timeScale=1;
-		// resumetimer is never assigned in this class.
 		resumetimer.SetActive(false);
 	}
 }
