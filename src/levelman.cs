@@ -98,6 +98,7 @@ public class Levelman : MonoBehaviour {
 	   if(itemsrate==10)
 	   {
 		itemsrate=0;
+		CreateItem();
 		}
 		else
 		{
@@ -107,6 +108,7 @@ public class Levelman : MonoBehaviour {
 	if(PlayerPrefs.GetInt("lifesaverspawner")==200)
 	{
 		PlayerPrefs.SetInt("lifesaverspawner",0);
+		CreateLivesaver();
 	}
 	else
 	{
@@ -129,6 +131,7 @@ public class Levelman : MonoBehaviour {
 			else
 			{
 				newtile.SendMessage("DestroyEnemy");
+				newtile.SendMessage("CreateCollectable");
 			}
 	   }
 	  else
