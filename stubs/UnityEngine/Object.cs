@@ -117,7 +117,7 @@ namespace UnityEngine
 					MethodInfo m = c is MonoBehaviour ? Engine.Method(c.GetType(), methodName) : null;
 					if (m == null) continue;
 					received = true;
-					m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, m.GetParameters().Length == 0 ? null : new[] { value }, null);
+					Engine.Apply(m, c, value);
 				}
 			}
 			if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver!");
