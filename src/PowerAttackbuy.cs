@@ -19,8 +19,8 @@ public class PowerAttackbuy : MonoBehaviour {
 		attacknolebel.GetComponent<UILabel>().text="x "+PlayerPrefs.GetInt(keyname);
 	}
 	public void OnBuybut(){
-	// Needs strictly more coins than the price. The price is then taken from the saved total.
-	if(PlayerPrefs.GetInt("totalcoin")>powerprice){
+	// Needs at least as many coins as the price. The price is then taken from the saved total.
+	if(PlayerPrefs.GetInt("totalcoin")>=powerprice){
 		PlayerPrefs.SetInt(keyname,PlayerPrefs.GetInt(keyname)+1);
 		attacknolebel.GetComponent<UILabel>().text="x "+PlayerPrefs.GetInt(keyname);
 		GetComponent<AudioSource>().PlayOneShot(buysound);

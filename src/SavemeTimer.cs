@@ -24,6 +24,7 @@ public class SavemeTimer : MonoBehaviour {
 	/// </summary>
 	void OnEnable(){
 		timerstart=true;
+		GetComponent<UISprite> ().fillAmount=1;
 
 	}
 }

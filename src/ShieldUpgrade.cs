@@ -55,7 +55,7 @@ public class ShieldUpgrade : MonoBehaviour {
 	/// </summary>
 	public void OnBuybut(){
 		if (PlayerPrefs.GetInt(keyname) == 10){
-			if(PlayerPrefs.GetInt("totalcoin") > 100){
+			if(PlayerPrefs.GetInt("totalcoin") >= 100){
 				PlayerPrefs.SetInt(keyname, 20);
 				
 				GetComponent<AudioSource>().PlayOneShot(buysound);
@@ -70,7 +70,7 @@ public class ShieldUpgrade : MonoBehaviour {
 				scrolllist.SetActive(false);
 			}
 		}else if (PlayerPrefs.GetInt(keyname) == 20){
-			if(PlayerPrefs.GetInt("totalcoin") > 400){
+			if(PlayerPrefs.GetInt("totalcoin") >= 400){
 				PlayerPrefs.SetInt(keyname, 30);
 				
 				GetComponent<AudioSource>().PlayOneShot(buysound);
@@ -84,7 +84,7 @@ public class ShieldUpgrade : MonoBehaviour {
 				scrolllist.SetActive(false);
 			}
 		}else if (PlayerPrefs.GetInt(keyname) == 30){
-			if(PlayerPrefs.GetInt("totalcoin") > 800){
+			if(PlayerPrefs.GetInt("totalcoin") >= 800){
 				PlayerPrefs.SetInt(keyname, 40);
 				
 				GetComponent<AudioSource>().PlayOneShot(buysound);
@@ -98,7 +98,7 @@ public class ShieldUpgrade : MonoBehaviour {
 				scrolllist.SetActive(false);
 			}
 		}else if (PlayerPrefs.GetInt(keyname) == 40){
-			if(PlayerPrefs.GetInt("totalcoin") > 1200){
+			if(PlayerPrefs.GetInt("totalcoin") >= 1200){
 					PlayerPrefs.SetInt(keyname, 50);
 				
 				GetComponent<AudioSource>().PlayOneShot(buysound);

@@ -68,7 +68,7 @@ public class Swordbuy : MonoBehaviour {
 	public void OnBuybut(){
 		
 		// The bought sword is equipped before its price is taken from totalcoin.
-		if(PlayerPrefs.GetInt("totalcoin") > swordprice){
+		if(PlayerPrefs.GetInt("totalcoin") >= swordprice){
 			PlayerPrefs.SetInt(keyname, 1);
 			
 			OnUsebut();

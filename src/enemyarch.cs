@@ -101,6 +101,7 @@ if(transform.position.z-playermain.position.z <50 && !die)
 	{
 		
 		die=true;
+		CancelInvoke("Arrowshoot");
 
 		transform.GetComponent<BoxCollider>().enabled=false;
 		ps.enableEmission=true;

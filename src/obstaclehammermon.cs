@@ -45,6 +45,7 @@ public class Obstaclehammermon : MonoBehaviour {
 		}
 		else
 		{
+			transform.parent.localScale=new Vector3(1,1,1);
 			lhs=true;
 		}
 

@@ -178,6 +178,7 @@ public class JobTests
 		Assert.True(Playercntl.death);
 		Do("10");
 		Assert.False(p.shield.activeSelf);
+		Assert.DoesNotContain(p.GetComponent<AudioSource>().oneShots, c => c.name == "enemyattack");
 	}
 
 	[Fact]
@@ -221,9 +222,13 @@ public class JobTests
 		Assert.True(Shown(p.goverui) && !Shown(p.gameui));
 		Assert.Equal(1, Count("Interstitial"));
 		Do("3.6");
-		Assert.True(Shown(Find("savemeui")));
+		GameObject saveme = Find("savemeui");
+		Assert.True(Shown(saveme));
 		Do("0.3");
 		Assert.Null(Find("savemeui"));
+		saveme.SetActive(true);
+		Do("0.1");
+		Assert.True(Shown(saveme));
 	}
 
 	[Fact]

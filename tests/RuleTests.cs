@@ -7,14 +7,14 @@ using static Game;
 public class RuleTests
 {
 	[Fact]
-	public void Purchases_WithCoinsNotAbovePrice_ShowShortageInsteadOfList()
+	public void Purchases_WithCoinsBelowPrice_ShowShortageInsteadOfList()
 	{
 		Start();
 		PlayerPrefs.SetInt("totalcoin", 1000);
 		Do("0.1", "Gui.Storeb");
 		foreach (string buy in new[] { "buypower2.OnBuybut", "buysword2.OnBuybut", "upgradehealvalue.OnBuybut" })
 		{
-			PlayerPrefs.SetInt("totalcoin", buy.StartsWith("upgrade") ? 100 : 1000);
+			PlayerPrefs.SetInt("totalcoin", buy.StartsWith("upgrade") ? 99 : 999);
 			Do(buy);
 			Assert.True(Shown(Find("coinshort")) && Find("scrolllist") == null);
 			Do("Gui.Exitcoinshort");

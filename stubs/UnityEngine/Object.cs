@@ -165,5 +165,6 @@ namespace UnityEngine
 		internal bool awoken, started;
 
 		public void Invoke(string methodName, float time) { Engine.Invoke(this, methodName, time); }
+		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 	}
 }
