@@ -156,11 +156,11 @@ public class Levelman : MonoBehaviour {
 		for(int i=1;i<8;i++)
 		{
 
-			Transform tempenemy=Instantiate(collectables[Mathf.RoundToInt(Random.Range(0f,collectables.Length-1f))],newtile.position,newtile.rotation)as Transform;
-			tempenemy.parent=newtile.transform;
+			Transform tempcollectable=Instantiate(collectables[Mathf.RoundToInt(Random.Range(0f,collectables.Length-1f))],newtile.position,newtile.rotation)as Transform;
+			tempcollectable.parent=newtile.transform;
 			// Seven pickups in one lane, spaced 3 units from 10 to 28 along the tile.
-			tempenemy.transform.Translate(Vector3.forward*((i*3)+7));
-			tempenemy.transform.Translate(Vector3.right*place[rand1]);
+			tempcollectable.transform.Translate(Vector3.forward*((i*3)+7));
+			tempcollectable.transform.Translate(Vector3.right*place[rand1]);
 		}
 	}
 	void CreateBridge()
