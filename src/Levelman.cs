@@ -177,8 +177,7 @@ public class Levelman : MonoBehaviour {
 	}
 	void CreateLivesaver()
 	{
-		GameObject tempitem=lifesaver;
-		tempitem.SetActive(true);
-		tempitem.transform.position=new Vector3(place[Mathf.RoundToInt(Random.Range(0f,place.Length-1f))],0,35+newtile.position.z);
+		lifesaver.SetActive(true);
+		lifesaver.transform.position=new Vector3(place[Mathf.RoundToInt(Random.Range(0f,place.Length-1f))],0,35+newtile.position.z);
 	}
 }
