@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class Enemyman : MonoBehaviour {
 
-	Transform playermain;
+	Transform enemylookat;
 	
 	Vector3 enmydir;
 	
@@ -19,7 +19,7 @@ public class Enemyman : MonoBehaviour {
 	void Start () {
 		GetComponent<Animation>()["attack1"].wrapMode=WrapMode.Loop;
 		
-		playermain=GameObject.FindWithTag("enemylookat").transform;
+		enemylookat=GameObject.FindWithTag("enemylookat").transform;
 		ps=transform.GetComponent<ParticleSystem>();
 		
 
@@ -29,7 +29,7 @@ public class Enemyman : MonoBehaviour {
 	{
 		
 
-		enmydir=transform.position-playermain.position;
+		enmydir=transform.position-enemylookat.position;
 	
 
 		// Inside 20 units the full mesh and weapon replace the low-detail plane.
@@ -37,7 +37,7 @@ public class Enemyman : MonoBehaviour {
 		{
 			if(!attack)
 			{
-			transform.LookAt(playermain);
+			transform.LookAt(enemylookat);
 			lodplane.SetActive(false);
 			bodymesh.SetActive(true);
 			  weapon.SetActive(true);
@@ -91,7 +91,7 @@ public class Enemyman : MonoBehaviour {
 		weapon.SetActive(false);
 		
 		lodplane.SetActive(true);
-		transform.LookAt(playermain);
+		transform.LookAt(enemylookat);
 		attack=false;
 		die=false;
 		GetComponent<Animation>().Play("run");

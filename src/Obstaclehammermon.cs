@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Obstaclehammermon : MonoBehaviour {
 
-	Transform playermain;
+	Transform enemylookat;
 	
 	Vector3 enmydir;
 	bool attack=false;
@@ -15,7 +15,7 @@ public class Obstaclehammermon : MonoBehaviour {
 	public static bool lhs=true;
 	// Use this for initialization
 	void Start () {
-		playermain=GameObject.FindWithTag("enemylookat").transform;
+		enemylookat=GameObject.FindWithTag("enemylookat").transform;
 		// The parent's rotation is reset so the scale applied in OnEnable lines up with world
 		// axes.
 		transform.parent.eulerAngles=new Vector3(0,0,0);
@@ -23,7 +23,7 @@ public class Obstaclehammermon : MonoBehaviour {
 	
 	void FixedUpdate () {
 	
-		enmydir=transform.parent.position-playermain.position;
+		enmydir=transform.parent.position-enemylookat.position;
 
 		if(!attack && enmydir.magnitude <4)
 		{
