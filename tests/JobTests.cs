@@ -1,4 +1,4 @@
-// One test for each job in JOBS.md, through scene "bahu1" as the example builds it.
+// One test for each thing the game does, through scene "bahu1" as the example builds it.
 using UnityEngine;
 using Xunit;
 using static Game;
